@@ -58,12 +58,12 @@ public class ShootingLaser : MonoBehaviour {
         if (other.gameObject.tag == "Enemy" || other.gameObject.tag == "EnemyHuge" || other.gameObject.tag=="EnemySpecialBonus"
             || other.gameObject.tag=="EnemyButterFlyFastGift" || other.gameObject.tag=="EnemySpiderRedFastGift"
             || other.gameObject.tag=="EnemyAntRedFastGift" || other.gameObject.tag=="EnemyGian2Mang"
-            ||other.gameObject.tag=="EnemyGianHuge2Mang") 
+            ||other.gameObject.tag=="EnemyHugeGian2Mang") 
         {
 
             Transform child = other.transform.Find("HealthBar");
             HealthBar healthBar = child.gameObject.GetComponent<HealthBar>();
-            if (other.gameObject.tag == "EnemyHuge" || other.gameObject.tag=="EnemyGianHuge2Mang")
+            if (other.gameObject.tag == "EnemyHuge" || other.gameObject.tag=="EnemyHugeGian2Mang")
             {
                 healthBar.currentHealth -= Mathf.Max(damage, 0);
             }
