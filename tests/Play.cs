@@ -61,7 +61,7 @@ namespace Tests {
 			return (GameObject)Object.Instantiate (prefab, new Vector3 (x, y), Quaternion.identity);
 		}
 
-		public static Hunter Hunter { get { return Get<Hunter> ("Hunter"); } }
+		public static Hunter HunterScript { get { return Get<Hunter> ("Hunter"); } }
 		public static GameManagerOK Manager { get { return Get<GameManagerOK> ("ManagerGame"); } }
 
 		public static float Health (GameObject enemy) { return enemy.transform.Find ("HealthBar").GetComponent<HealthBar> ().currentHealth; }
