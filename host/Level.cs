@@ -89,8 +89,8 @@ namespace Host {
 
 			// Enemies: the world's regular one, a gift carrier and the world's special ones.
 			string path = Paths [world - 1];
-			Enemy (prefab ("Minion", "Enemy"), path, 100);
-			Enemy (prefab ("GiftMinion", GiftEnemies [(world - 1) % 4]), path, 150);
+			Enemy (prefab ("Minion", "Enemy"), path, 50);
+			Enemy (prefab ("GiftMinion", GiftEnemies [(world - 1) % 4]), path, 100);
 			GameObject spider = Enemy (prefab ("Spider", "Enemy"), "", 200);
 			EnemySpiderSilk silk = spider.AddComponent<EnemySpiderSilk> ();
 			silk.timeSilkMin = 2f;
@@ -107,7 +107,7 @@ namespace Host {
 			huge.enemySpeed = 1.5f;
 			huge.levelName = world + "-" + stage;
 			for (int i = 0; i < BossFields.GetLength (0); i++) Set (huge, BossFields [i, 0], prefabs [BossFields [i, 1]]);
-			Body (boss, 3f, 2f, 600);
+			Body (boss, 3f, 2f, 400);
 
 			foreach (GameObject p in all) Wire (p, prefabs);
 
@@ -175,8 +175,8 @@ namespace Host {
 			pass.AddComponent<Button> ().onClick += () => pass.SendMessage ("ReturnPreLevel");
 
 			// Spawners above the screen, with a box as wide as the screen.
-			Spawner (prefabs ["Minion"], 3f, 5f);
-			Spawner (prefabs ["GiftMinion"], 6f, 9f);
+			Spawner (prefabs ["Minion"], 4f, 7f);
+			Spawner (prefabs ["GiftMinion"], 8f, 12f);
 			if (world == 6) Spawner (prefabs ["Spider"], 8f, 12f);
 			if (world == 8) Spawner (prefabs ["Gian2Mang"], 6f, 9f);
 			if (world == 10) Spawner (prefabs ["Mantis"], 6f, 9f);

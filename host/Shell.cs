@@ -79,6 +79,8 @@ namespace Host {
 				Animator animator = go.GetComponent<Animator> ();
 				if (animator != null && animator.SetFlags ().Any ()) print ("  " + go.name + " flags: " + string.Join (" ", animator.SetFlags ()));
 			}
+			var bodies = Runtime.LiveObjects ().Where (o => o.activeInHierarchy && (o.tag == "Hunter" || o.tag.StartsWith ("Enemy")));
+			print ("  where: " + string.Join (", ", bodies.Select (o => o.tag + " " + o.transform.position)));
 			var tags = Runtime.LiveObjects ().Where (o => o.activeInHierarchy && o.tag != "Untagged").GroupBy (o => o.tag);
 			print ("  tags: " + string.Join (", ", tags.Select (g => g.Key + " " + g.Count ())));
 		}

@@ -92,7 +92,7 @@ namespace Tests {
 			Do ("wait 0.05");
 			Assert.True (fire != null);
 			Assert.True (normal == null);
-			Assert.Equal (80, Health (enemy));
+			Assert.Equal (30, Health (enemy));
 		}
 
 		[Fact]
@@ -106,7 +106,7 @@ namespace Tests {
 			Do ("click Rocket", "wait 0.1");
 			Assert.Equal ("0", Text ("Rockets"));
 			Do ("wait 0.5");
-			Assert.Equal (60, Health (enemy));
+			Assert.Equal (10, Health (enemy));
 		}
 
 		[Fact]
@@ -119,7 +119,7 @@ namespace Tests {
 		[Fact]
 		public void EnemiesFallAndOneEscapingCostsItsHealthAndShakesTheCamera () {
 			Start ("Level1");
-			Do ("wait 5");
+			Do ("wait 7.5");
 			GameObject enemy = Tagged ("Enemy").First ();
 			float y = enemy.transform.position.y;
 			Do ("wait 0.5");
@@ -150,7 +150,7 @@ namespace Tests {
 		[Fact]
 		public void HitsShrinkTheHealthBarAndAKillScoresTheMaxHealth () {
 			Start ("Level1");
-			GameObject enemy = Spawn (Prefab ("SpawnerMinion"), 0, 0);
+			GameObject enemy = Spawn (Prefab ("SpawnerGiftMinion"), 0, 0);
 			Do ("wait 1.2");
 			Assert.Equal (50, Health (enemy));
 			Assert.Equal (0.5f, enemy.transform.Find ("HealthBar").localScale.x, 3);
@@ -167,7 +167,7 @@ namespace Tests {
 			ChaseBoss (20);
 			Assert.Equal (1, Heard ("WON"));
 			Assert.True (Get<Animator> ("ImgPass").GetBool ("passLevel"));
-			Assert.True (PlayerPrefs.GetInt ("numberGoldCurrent2") >= 700 + 600);
+			Assert.True (PlayerPrefs.GetInt ("numberGoldCurrent2") >= 700 + 400);
 			Assert.Equal (1, PlayerPrefs.GetInt ("numberFireBall"));
 			Do ("wait 2", "click ImgPass");
 			Assert.Equal (1, Heard ("WON"));

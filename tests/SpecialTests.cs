@@ -95,7 +95,7 @@ namespace Tests {
 			GameObject enemy = Spawn (Prefab ("SpawnerGiftMinion"), 0, -5);
 			Do ("wait 0.05");
 			Assert.True (enemy == null);
-			Assert.Equal ("150", Text ("Score"));
+			Assert.Equal ("100", Text ("Score"));
 			Assert.Equal (1, Runtime.LiveObjects ().Count (o => o.tag.StartsWith ("GiftBonus")));
 		}
 
@@ -170,7 +170,7 @@ namespace Tests {
 			GameObject enemy = Spawn (Prefab ("SpawnerMinion"), 0, 0);
 			Spawn (HunterScript.bullet, 0, 0);
 			Do ("wait 0.05");
-			Assert.Equal (100, Health (enemy));
+			Assert.Equal (50, Health (enemy));
 		}
 
 		[Fact]
@@ -190,8 +190,8 @@ namespace Tests {
 				minX = System.Math.Min (minX, p.x);
 				maxX = System.Math.Max (maxX, p.x);
 			}
-			Assert.Equal (-5.625f + 1, minX, 1);
-			Assert.Equal (5.625f, maxX, 1);
+			Assert.Equal (-5.625 + 1, minX, 0.1);
+			Assert.Equal (5.625, maxX, 0.1);
 			Assert.True (shots >= 1);
 		}
 
@@ -209,9 +209,17 @@ namespace Tests {
 		[Fact]
 		public void TheSpidersBossFiresBulletsLasersAndSilk () {
 			Start ("Level6");
-			Do ("wait 60");
-			Assert.True (Count ("BulletEnemyLaser") + Count ("BulletEnemy") > 0);
-			Assert.True (Count ("MangNhen") > 0);
+			Do ("wait 45");
+			var webs = new HashSet<GameObject> (Tagged ("MangNhen"));
+			int lasers = 0, bullets = 0, newWebs = 0;
+			for (int i = 0; i < 100; i++) {
+				Do ("wait 0.3");
+				lasers = System.Math.Max (lasers, Count ("BulletEnemyLaser"));
+				bullets = System.Math.Max (bullets, Count ("BulletEnemy"));
+				newWebs += Tagged ("MangNhen").Count (w => webs.Add (w));
+			}
+			Assert.Equal (0, Count ("Enemy"));
+			Assert.True (lasers > 0 && bullets > 0 && newWebs > 0);
 		}
 
 		[Fact]
