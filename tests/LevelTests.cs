@@ -190,7 +190,7 @@ namespace Tests {
 
 		[Fact]
 		public void LivesReachingZeroEndTheGameOnceAndTheImageLeadsToLevelMenu () {
-			Start ("Level1-2", "numberEnergy=50", "numbertimeLoadRocket=12.0");
+			Start ("Level1-2", "numberEnergy=30", "numbertimeLoadRocket=12.0");
 			Spawn (Prefab ("SpawnerMinion"), 3, -6.99f);
 			Do ("wait 1");
 			Assert.Equal ("0", Text ("Lives"));

@@ -125,6 +125,18 @@ namespace Tests {
 			Assert.Equal (health - 10 * 20, Health (enemy));
 		}
 
+		[Theory]
+		[InlineData ("Level1-2")]
+		[InlineData ("Level8-2")]
+		public void TheLaserShotHitsEitherBossFromTheFirstTouch (string level) {
+			Start (level, Stock.Concat (new[] { "numberLaserShoot=1" }).ToArray ());
+			Do ("click ChooseLaserShoot", "click UseLaserShoot", "wait 0.1");
+			GameObject boss = Spawn (GameObject.Find ("SpawnerHugeEnemy1").GetComponent<SpawnerHugeEnemy> ().hugeEnemy, 0, 6);
+			boss.transform.Find ("HealthBar").GetComponent<HealthBar> ().currentHealth = 100000;
+			Do ("wait 0.1");
+			Assert.Equal (100000 - 5 * 20, Health (boss));
+		}
+
 		[Fact]
 		public void PowerUpsLastTheirOwnTimes () {
 			Start ("Level1-2", Stock.Concat (new[] { "numberFireCircle=1", "numberLaserCircle=1", "numberLaserShoot=1" }).ToArray ());
