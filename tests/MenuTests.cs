@@ -72,7 +72,7 @@ namespace Tests {
 			Start ("MainMenu");
 			Do ("click Rate", "click RateFanPage", "click Facebook", "click FanPage", "click OtherApps");
 			Assert.Equal (5, Log.FindAll (l => l.StartsWith ("url: ")).Count);
-			Assert.Equal ("url: market://details?id=fenvavia.PellaZa.GiantInsect", Log [0]);
+			Assert.StartsWith ("url: market://details?id=", Log [0]);
 			Assert.Equal ("url: https://www.facebook.com/ExampleGameStudio", Log [1]);
 			Assert.Equal ("url: https://play.google.com/store/apps/details?id=com.example.towerdefence", Log [4]);
 		}

@@ -12,10 +12,11 @@ namespace UnityEngine.Advertisements {
 	public static class Advertisement {
 		static ShowResult? nextResult;
 
+		/// <summary>The scripts run as on a phone, where Unity Ads is supported.</summary>
 		public static bool isSupported { get { return true; } }
-		public static bool isInitialized { get; private set; }
 
-		public static void Initialize (string gameId, bool testMode) { isInitialized = true; }
+		/// <summary>No ad network to join: nothing to set up.</summary>
+		public static void Initialize (string gameId, bool testMode) { }
 
 		/// <summary>For tests: the next show plays an ad that ends with this result.</summary>
 		public static void SetNextResult (ShowResult result) { nextResult = result; }

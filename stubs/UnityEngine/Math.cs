@@ -103,9 +103,6 @@ namespace UnityEngine {
 			Quaternion r = q * new Quaternion (v.x, v.y, v.z, 0) * new Quaternion (-q.x, -q.y, -q.z, q.w);
 			return new Vector3 (r.x, r.y, r.z);
 		}
-
-		/// <summary>The rotation about z in degrees, from -180 to 180.</summary>
-		public float eulerZ { get { return (float)(Math.Atan2 (2 * (w * z + x * y), 1 - 2 * (y * y + z * z)) * 180.0 / Math.PI); } }
 	}
 
 	public static class Mathf {
@@ -115,7 +112,6 @@ namespace UnityEngine {
 		public static float Atan2 (float y, float x) { return (float)Math.Atan2 (y, x); }
 		public static int Max (int a, int b) { return Math.Max (a, b); }
 		public static float Max (float a, float b) { return Math.Max (a, b); }
-		public static float Abs (float f) { return Math.Abs (f); }
 		/// <summary>Rounds half to even, as Unity does.</summary>
 		public static float Round (float f) { return (float)Math.Round (f); }
 	}

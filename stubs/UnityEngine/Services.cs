@@ -45,7 +45,6 @@ namespace UnityEngine {
 		}
 		public static void SetInt (string key, int value) { values [key] = value; }
 		public static void SetFloat (string key, float value) { values [key] = value; }
-		public static bool HasKey (string key) { return values.ContainsKey (key); }
 		public static void DeleteAll () { values.Clear (); }
 
 		/// <summary>Each line key=value; a float always has a decimal point, an int never.</summary>
