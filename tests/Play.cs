@@ -62,6 +62,8 @@ namespace Tests {
 		}
 
 		public static Hunter HunterScript { get { return Get<Hunter> ("Hunter"); } }
+		/// <summary>The boss prefab the scene's first SpawnerHugeEnemy was given.</summary>
+		public static GameObject BossPrefab { get { return Get<SpawnerHugeEnemy> ("SpawnerHugeEnemy1").hugeEnemy; } }
 		public static GameManagerOK Manager { get { return Get<GameManagerOK> ("ManagerGame"); } }
 
 		public static float Health (GameObject enemy) { return enemy.transform.Find ("HealthBar").GetComponent<HealthBar> ().currentHealth; }

@@ -103,7 +103,7 @@ namespace Tests {
 		public void TheLaserCircleStopsEnemyBulletsButLasers () {
 			Start ("Level1-2", Stock.Concat (new[] { "numberLaserCircle=1" }).ToArray ());
 			Do ("click ChooseLaserCircle", "click UseLaserCircle", "wait 0.1");
-			EnemyE_Huge_LV1 boss = GameObject.Find ("SpawnerHugeEnemy1").GetComponent<SpawnerHugeEnemy> ().hugeEnemy.GetComponent<EnemyE_Huge_LV1> ();
+			EnemyE_Huge_LV1 boss = BossPrefab.GetComponent<EnemyE_Huge_LV1> ();
 			GameObject bullet = Spawn (boss.fireBall, 0, -4);
 			Do ("wait 0.1");
 			Assert.True (bullet == null);
@@ -131,7 +131,7 @@ namespace Tests {
 		public void TheLaserShotHitsEitherBossFromTheFirstTouch (string level) {
 			Start (level, Stock.Concat (new[] { "numberLaserShoot=1" }).ToArray ());
 			Do ("click ChooseLaserShoot", "click UseLaserShoot", "wait 0.1");
-			GameObject boss = Spawn (GameObject.Find ("SpawnerHugeEnemy1").GetComponent<SpawnerHugeEnemy> ().hugeEnemy, 0, 6);
+			GameObject boss = Spawn (BossPrefab, 0, 6);
 			boss.transform.Find ("HealthBar").GetComponent<HealthBar> ().currentHealth = 100000;
 			Do ("wait 0.1");
 			Assert.Equal (100000 - 5 * 20, Health (boss));
@@ -210,7 +210,7 @@ namespace Tests {
 		[Fact]
 		public void AnEnemyBulletOnTheHunterCostsItsDamageAndShakesTheCamera () {
 			Start ("Level1");
-			EnemyE_Huge_LV1 boss = GameObject.Find ("SpawnerHugeEnemy1").GetComponent<SpawnerHugeEnemy> ().hugeEnemy.GetComponent<EnemyE_Huge_LV1> ();
+			EnemyE_Huge_LV1 boss = BossPrefab.GetComponent<EnemyE_Huge_LV1> ();
 			GameObject bullet = Spawn (boss.fireBall, 0, -5);
 			Do ("wait 0.2");
 			Assert.True (bullet == null);
@@ -237,7 +237,7 @@ namespace Tests {
 		[Fact]
 		public void AHomingShotTurnsTowardTheHunter () {
 			Start ("Level4-4");
-			EnemyE_Huge_LV1 boss = GameObject.Find ("SpawnerHugeEnemy1").GetComponent<SpawnerHugeEnemy> ().hugeEnemy.GetComponent<EnemyE_Huge_LV1> ();
+			EnemyE_Huge_LV1 boss = BossPrefab.GetComponent<EnemyE_Huge_LV1> ();
 			GameObject shot = Spawn (boss.bulletLocust3Xanh, 4, 4);
 			Do ("wait 4");
 			Assert.InRange (shot.transform.position.x, -0.5f, 0.5f);
