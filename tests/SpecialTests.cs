@@ -78,7 +78,7 @@ namespace Tests {
 			Do ("click ChooseFireBall", "click ShootFireBall", "wait 0.5");
 			Assert.Equal (50, Health (enemy));
 			Assert.Equal (1, Count ("SpecialFireBall"));
-			Assert.Equal ("0", Text ("FireBallLeft") ?? "0");
+			Assert.Equal (0, HunterScript.numberSpecialFireBall);
 			Do ("wait 4");
 			Assert.Equal (0, Count ("SpecialFireBall"));
 			enemy = Spawn (Prefab ("SpawnerMinion"), 0, -2);
