@@ -60,8 +60,9 @@ public class EffectExplosiveBullet : MonoBehaviour
 		GameObject manager = GameObject.Find ("ManagerGame");
 		gameManager		   = manager.GetComponent<GameManagerOK> ();
 
-		// Levels 1 to 7 reset the stored rocket damage to 150 and keep the field as set; any other
-		// level reads the stored value, which is 0 if the key was never written.
+		// The first stage of each world (Level1 to Level10) resets the stored rocket damage to 150
+		// and keeps the field as set; any other level reads the stored value, which is 0 if the
+		// key was never written.
 		if (
 			Application.loadedLevelName == "Level1" ||
 			Application.loadedLevelName == "Level2" ||
@@ -69,7 +70,10 @@ public class EffectExplosiveBullet : MonoBehaviour
 			Application.loadedLevelName == "Level4" ||
 			Application.loadedLevelName == "Level5" ||
 			Application.loadedLevelName == "Level6" ||
-			Application.loadedLevelName == "Level7" ) 
+			Application.loadedLevelName == "Level7" ||
+			Application.loadedLevelName == "Level8" ||
+			Application.loadedLevelName == "Level9" ||
+			Application.loadedLevelName == "Level10" ) 
 		{
 			PlayerPrefs.SetInt ("numberDamageRocket", 150);
 		}

@@ -73,9 +73,9 @@ public class Hunter : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        // The first stage of each world (Level1 to Level9) saves the values set in the inspector
-        // as the starting stats. Every other scene, including Level10, loads the values saved
-        // earlier instead. This is how stats carry from one stage to the next.
+        // The first stage of each world (Level1 to Level10) saves the values set in the inspector
+        // as the starting stats. Every other scene loads the values saved earlier instead. This
+        // is how stats carry from one stage to the next.
         if (Application.loadedLevelName == "Level1" ||
             Application.loadedLevelName == "Level2" ||
             Application.loadedLevelName == "Level3" ||
@@ -84,7 +84,8 @@ public class Hunter : MonoBehaviour
             Application.loadedLevelName == "Level6" ||
             Application.loadedLevelName == "Level7" ||
             Application.loadedLevelName == "Level8" ||
-            Application.loadedLevelName == "Level9")
+            Application.loadedLevelName == "Level9" ||
+            Application.loadedLevelName == "Level10")
         {
             PlayerPrefs.SetFloat("numbertimeLoadBullet3", speedShoot);
             PlayerPrefs.SetFloat("numbertimeLoadRocket", timeLoadRocket);

@@ -18,9 +18,11 @@ namespace Tests {
 			}
 		}
 
-		[Fact]
-		public void FirstStageSavesTheHuntersStatsAndStartsFromZero () {
-			Start ("Level1", "numberEnergy=9999", "numberGoldCurrent2=800", "numberFireBall=3", "numbertimeLoadBullet3=0.3");
+		[Theory]
+		[InlineData ("Level1")]
+		[InlineData ("Level10")]
+		public void FirstStageSavesTheHuntersStatsAndStartsFromZero (string level) {
+			Start (level, "numberEnergy=9999", "numberGoldCurrent2=800", "numberFireBall=3", "numbertimeLoadBullet3=0.3");
 			Assert.Equal ("500", Text ("Lives"));
 			Assert.Equal ("0", Text ("Score"));
 			Assert.Equal (0.9f, PlayerPrefs.GetFloat ("numbertimeLoadBullet3"));
@@ -95,18 +97,24 @@ namespace Tests {
 			Assert.Equal (30, Health (enemy));
 		}
 
-		[Fact]
-		public void RocketsLoadFireWhenNotPausedAndExplodeWithTheSavedDamage () {
-			Start ("Level1-2", "numbertimeLoadRocket=1.0", "numberDamageRocket=40", "numbertimeLoadBullet3=9.0");
-			Do ("wait 1.1");
+		/// <summary>A later stage takes the saved damage; a world's first stage (a fresh Level8 too)
+		/// saves and uses 150.</summary>
+		[Theory]
+		[InlineData ("Level1-2", 40, "numbertimeLoadRocket=1.0", "numberDamageRocket=40")]
+		[InlineData ("Level8", 150)]
+		public void RocketsLoadFireWhenNotPausedAndExplodeWithTheSavedDamage (string level, int damage, params string[] prefs) {
+			Start (level, prefs);
+			HunterScript.speedShoot = 9;
+			Do ("wait " + (HunterScript.timeLoadRocket + 0.1f).ToString (System.Globalization.CultureInfo.InvariantCulture));
 			Assert.Equal ("1", Text ("Rockets"));
 			Do ("click Pause", "click Rocket", "click Play", "wait 0.1");
 			Assert.Equal (0, Count ("RocketBullet"));
 			GameObject enemy = Spawn (Prefab ("SpawnerMinion"), 0, -2);
+			enemy.transform.Find ("HealthBar").GetComponent<HealthBar> ().currentHealth = 1000;
 			Do ("click Rocket", "wait 0.1");
 			Assert.Equal ("0", Text ("Rockets"));
 			Do ("wait 0.5");
-			Assert.Equal (10, Health (enemy));
+			Assert.Equal (1000 - damage, Health (enemy));
 		}
 
 		[Fact]

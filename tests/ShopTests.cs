@@ -94,7 +94,6 @@ namespace Tests {
 			Assert.Equal ("5000", Text ("Gold"));
 			Assert.Equal (5000, PlayerPrefs.GetInt ("numberGoldCurrent2"));
 			Assert.False (Pressable ("VideoUnity"));
-			Advertisement.SetNextResult (ShowResult.Skipped);
 			Do ("click BonusGold", "wait 1");
 			Assert.Equal ("6000", Text ("Gold"));
 			Assert.False (Pressable ("BonusGold"));
