@@ -32,6 +32,11 @@ namespace Host {
 			{ "bulletBoNguaCheo1", "BulletCrossX" }, { "bulletBoNguaCheo2", "BulletCrossXNayTuongTrai" }, { "bulletBoNguaCheo3", "BulletCrossXNayTuongPhai" },
 			{ "bulletBoNguaCheo2B", "Homing" }, { "bulletBoNguaCheo3B", "Homing" }, { "bulletBoNguaLaserDuoi", "BulletEnemyLaser" } };
 
+		/// <summary>Each world's boss volleys, as EnemyE_Huge_LV1 names them: stage S takes the S-th, or
+		/// the world's last where it has fewer.</summary>
+		static readonly string[] BossNames = { "1-1 1-2", "2-1 2-2", "3-1 3-2 3-3 3-4 3-5 3-6", "4-1 4-4", "5-0 5-1 5-3 5-4", "6-1 6-2",
+			"7-1 7-2 7-3 7-4 7-5", "8-1 8-2 8-3 8-4 8-5", "9-1 9-2 9-3 9-4 9-5", "10-1 10-2 10-3 10-4 10-5" };
+
 		public static int Bosses (string level) { return TwoBosses.Contains (level) ? 2 : ThreeBosses.Contains (level) ? 3 : 1; }
 
 		public static void Build (int world, int stage) {
@@ -102,12 +107,11 @@ namespace Host {
 			Box (shield, 1.6f, 0.4f);
 			mantis.AddComponent<EnemyMantis> ().ChanDan = shield;
 
-			GameObject boss = prefab ("Boss", world == 8 ? "EnemyHugeGian2Mang" : "EnemyHuge");
-			EnemyE_Huge_LV1 huge = boss.AddComponent<EnemyE_Huge_LV1> ();
-			huge.enemySpeed = 1.5f;
-			huge.levelName = world + "-" + stage;
-			for (int i = 0; i < BossFields.GetLength (0); i++) Set (huge, BossFields [i, 0], prefabs [BossFields [i, 1]]);
-			Body (boss, 3f, 2f, 400);
+			string[] names = BossNames [world - 1].Split (' ');
+			string bossName = names [Math.Min (stage, names.Length) - 1];
+			GameObject boss = Boss (prefab ("Boss", "EnemyHuge"), bossName, prefabs);
+			// World 8's second boss is the same build with the tag the scripts tell apart.
+			GameObject secondBoss = world == 8 ? Boss (prefab ("BossGian2Mang", "EnemyHugeGian2Mang"), bossName, prefabs) : boss;
 
 			foreach (GameObject p in all) Wire (p, prefabs);
 
@@ -165,14 +169,11 @@ namespace Host {
 
 			// The result images: their animation events are the presses here.
 			GameObject gameOver = Obj ("ImgGameOver", canvas, "ImgGameOver");
-			gameOver.AddComponent<Animator> ();
 			gameOver.AddComponent<GameOver> ();
-			gameOver.AddComponent<Button> ().onClick += () => gameOver.SendMessage ("ReturnLevelMenu");
-			Btn (gameOver, "PlayAgain", menu.PlayAgain);
+			EndImage (gameOver, "gameOver", () => gameOver.SendMessage ("ReturnLevelMenu"), Btn (gameOver, "PlayAgain", menu.PlayAgain));
 			GameObject pass = Obj ("ImgPass", canvas, "ImgPass");
-			pass.AddComponent<Animator> ();
 			pass.AddComponent<GamePass> ();
-			pass.AddComponent<Button> ().onClick += () => pass.SendMessage ("ReturnPreLevel");
+			EndImage (pass, "passLevel", () => pass.SendMessage ("ReturnPreLevel"));
 
 			// Spawners above the screen, with a box as wide as the screen.
 			Spawner (prefabs ["Minion"], 4f, 7f);
@@ -183,7 +184,7 @@ namespace Host {
 			for (int i = 0; i < Bosses (levelName); i++) {
 				GameObject spawner = Obj ("SpawnerHugeEnemy" + (i + 1), null, null, 0, 11);
 				Box (spawner, 2 * HalfWidth, 1f, true);
-				spawner.AddComponent<SpawnerHugeEnemy> ().hugeEnemy = boss;
+				spawner.AddComponent<SpawnerHugeEnemy> ().hugeEnemy = i == 1 ? secondBoss : boss;
 			}
 			Box (Obj ("GiftStarLucky", null, "GiftStarLucky", 2, 0), 1f, 1f, true);
 		}
@@ -224,6 +225,27 @@ namespace Host {
 			shoot.numberLaserShootLabel = Label (canvas, "LaserShootCount");
 			shoot.numberLaserShootLabelLeft = Label (canvas, "LaserShootLeft");
 			return hunter;
+		}
+
+		static GameObject Boss (GameObject go, string levelName, Dictionary<string, GameObject> prefabs) {
+			EnemyE_Huge_LV1 huge = go.AddComponent<EnemyE_Huge_LV1> ();
+			huge.enemySpeed = 1.5f;
+			huge.levelName = levelName;
+			for (int i = 0; i < BossFields.GetLength (0); i++) Set (huge, BossFields [i, 0], prefabs [BossFields [i, 1]]);
+			Body (go, 3f, 2f, 400);
+			return go;
+		}
+
+		/// <summary>An end image stands for its end animation: it shows, and it and its buttons can be
+		/// pressed, only once GameManagerOK has set its Animator flag.</summary>
+		static void EndImage (GameObject go, string flag, Action press, params Button[] buttons) {
+			go.AddComponent<Animator> ();
+			Button button = go.AddComponent<Button> ();
+			button.onClick += press;
+			EndAnimation animation = go.AddComponent<EndAnimation> ();
+			animation.flag = flag;
+			animation.parts = new Behaviour[] { button, go.AddComponent<Image> () }.Concat (buttons).ToArray ();
+			foreach (Behaviour part in animation.parts) part.enabled = false;
 		}
 
 		static GameObject Shot (GameObject go, int damage, float speed, bool fire) {
@@ -284,6 +306,17 @@ namespace Host {
 			Set (spawner, "enemy", enemy);
 			spawner.timeSpawnerMin = min;
 			spawner.timeSpawnerMax = max;
+		}
+	}
+
+	/// <summary>Plays an end image's animation: shows its parts once its Animator flag is set.</summary>
+	class EndAnimation : MonoBehaviour {
+		public string flag;
+		public Behaviour[] parts;
+
+		void Update () {
+			bool shown = GetComponent<Animator> ().GetBool (flag);
+			foreach (Behaviour part in parts) part.enabled = shown;
 		}
 	}
 }

@@ -75,14 +75,25 @@ namespace Host {
 				if (text != null && Visible (go)) print ("  text " + go.name + ": " + text.text);
 			}
 			print ("  buttons: " + string.Join (" ", Buttons ().Where (b => b.pressable).Select (b => b.gameObject.name)));
+			var images = Runtime.LiveObjects ().Where (o => o.GetComponent<Image> () != null && o.GetComponent<Image> ().enabled && Visible (o));
+			if (images.Any ()) print ("  images: " + string.Join (" ", images.Select (o => o.name)));
 			foreach (GameObject go in Runtime.LiveObjects ().Where (o => o.activeInHierarchy)) {
 				Animator animator = go.GetComponent<Animator> ();
 				if (animator != null && animator.SetFlags ().Any ()) print ("  " + go.name + " flags: " + string.Join (" ", animator.SetFlags ()));
 			}
 			var bodies = Runtime.LiveObjects ().Where (o => o.activeInHierarchy && (o.tag == "Hunter" || o.tag.StartsWith ("Enemy")));
-			print ("  where: " + string.Join (", ", bodies.Select (o => o.tag + " " + o.transform.position)));
+			var places = bodies.Select (o => o.tag + " " + o.transform.position + Bar (o)).Append ("camera " + Camera.main.transform.position);
+			print ("  where: " + string.Join (", ", places));
 			var tags = Runtime.LiveObjects ().Where (o => o.activeInHierarchy && o.tag != "Untagged").GroupBy (o => o.tag);
 			print ("  tags: " + string.Join (", ", tags.Select (g => g.Key + " " + g.Count ())));
+		}
+
+		/// <summary>What is left of an enemy's health bar, as " bar LEFT/MAX".</summary>
+		static string Bar (GameObject go) {
+			Transform bar = go.transform.Find ("HealthBar");
+			if (bar == null) return "";
+			HealthBar health = bar.GetComponent<HealthBar> ();
+			return " bar " + health.currentHealth.ToString (CultureInfo.InvariantCulture) + "/" + health.maxHealth.ToString (CultureInfo.InvariantCulture);
 		}
 
 		static bool Visible (GameObject go) {

@@ -40,14 +40,18 @@ namespace Tests {
 			Assert.True (Pressable ("ChooseFireBall"));
 		}
 
+		/// <summary>World 8's two bosses are of the two kinds the scripts tell apart by tag.</summary>
 		[Theory]
-		[InlineData ("Level1", 1)]
-		[InlineData ("Level2-3", 2)]
-		[InlineData ("Level2-5", 3)]
-		public void PassConditionByLevelMatchesTheBossesSpawned (string level, int bosses) {
+		[InlineData ("Level1", "EnemyHuge")]
+		[InlineData ("Level2-3", "EnemyHuge EnemyHuge")]
+		[InlineData ("Level2-5", "EnemyHuge EnemyHuge EnemyHuge")]
+		[InlineData ("Level8-3", "EnemyHuge EnemyHugeGian2Mang")]
+		public void PassConditionByLevelMatchesTheBossesSpawned (string level, string bosses) {
 			Start (level, "numbertimeLoadRocket=8.0");
-			Assert.Equal (bosses, Manager.numberConditionPassForLevel);
-			Assert.Equal (bosses, Runtime.LiveObjects ().Count (o => o.GetComponent<SpawnerHugeEnemy> () != null));
+			string[] tags = bosses.Split (' ');
+			Assert.Equal (tags.Length, Manager.numberConditionPassForLevel);
+			Assert.Equal (tags.Length, Runtime.LiveObjects ().Count (o => o.GetComponent<SpawnerHugeEnemy> () != null));
+			Assert.Equal (tags, tags.Select ((tag, i) => BossPrefab (i + 1).tag));
 		}
 
 		[Fact]
@@ -172,6 +176,7 @@ namespace Tests {
 			Start ("Level1-2", "numberEnergy=5000", "numberDamageBullet=1000", "numbertimeLoadBullet3=0.3",
 				"numbertimeLoadRocket=12.0", "numberGoldCurrent2=700", "numberFireBall=1");
 			Do ("wait 30");
+			Assert.False (Pressable ("ImgPass"));
 			ChaseBoss (20);
 			Assert.Equal (1, Heard ("WON"));
 			Assert.True (Get<Animator> ("ImgPass").GetBool ("passLevel"));
@@ -199,6 +204,7 @@ namespace Tests {
 		[Fact]
 		public void LivesReachingZeroEndTheGameOnceAndTheImageLeadsToLevelMenu () {
 			Start ("Level1-2", "numberEnergy=30", "numbertimeLoadRocket=12.0");
+			Assert.False (Pressable ("ImgGameOver") || Pressable ("PlayAgain"));
 			Spawn (Prefab ("SpawnerMinion"), 3, -6.99f);
 			Do ("wait 1");
 			Assert.Equal ("0", Text ("Lives"));

@@ -122,10 +122,11 @@ namespace Tests {
 		[Fact]
 		public void PlayAgainReloadsTheLevelLastChosen () {
 			Start ("LevelMenu", "keyLevelGame=2");
-			Do ("click Level2", "click OK");
+			Do ("click Level2", "click OK", "click PlayAgain");
+			Assert.Contains ("button PlayAgain is hidden and cannot be pressed", Log);
 			Manager.NumberLife = 0;
 			Log.Clear ();
-			Do ("click PlayAgain");
+			Do ("wait 0.1", "click PlayAgain");
 			Assert.Contains ("scene: Level2", Log);
 			Assert.Equal ("500", Text ("Lives"));
 		}

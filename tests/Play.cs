@@ -62,8 +62,8 @@ namespace Tests {
 		}
 
 		public static Hunter HunterScript { get { return Get<Hunter> ("Hunter"); } }
-		/// <summary>The boss prefab the scene's first SpawnerHugeEnemy was given.</summary>
-		public static GameObject BossPrefab { get { return Get<SpawnerHugeEnemy> ("SpawnerHugeEnemy1").hugeEnemy; } }
+		/// <summary>The boss prefab the scene's SpawnerHugeEnemy of that number (the first by default) was given.</summary>
+		public static GameObject BossPrefab (int spawner = 1) { return Get<SpawnerHugeEnemy> ("SpawnerHugeEnemy" + spawner).hugeEnemy; }
 		public static GameManagerOK Manager { get { return Get<GameManagerOK> ("ManagerGame"); } }
 
 		public static float Health (GameObject enemy) { return enemy.transform.Find ("HealthBar").GetComponent<HealthBar> ().currentHealth; }

@@ -103,7 +103,7 @@ namespace Tests {
 		public void TheLaserCircleStopsEnemyBulletsButLasers () {
 			Start ("Level1-2", Stock.Concat (new[] { "numberLaserCircle=1" }).ToArray ());
 			Do ("click ChooseLaserCircle", "click UseLaserCircle", "wait 0.1");
-			EnemyE_Huge_LV1 boss = BossPrefab.GetComponent<EnemyE_Huge_LV1> ();
+			EnemyE_Huge_LV1 boss = BossPrefab ().GetComponent<EnemyE_Huge_LV1> ();
 			GameObject bullet = Spawn (boss.fireBall, 0, -4);
 			Do ("wait 0.1");
 			Assert.True (bullet == null);
@@ -126,12 +126,12 @@ namespace Tests {
 		}
 
 		[Theory]
-		[InlineData ("Level1-2")]
-		[InlineData ("Level8-2")]
-		public void TheLaserShotHitsEitherBossFromTheFirstTouch (string level) {
+		[InlineData ("Level1-2", 1)]
+		[InlineData ("Level8-2", 2)]
+		public void TheLaserShotHitsEitherBossFromTheFirstTouch (string level, int spawner) {
 			Start (level, Stock.Concat (new[] { "numberLaserShoot=1" }).ToArray ());
 			Do ("click ChooseLaserShoot", "click UseLaserShoot", "wait 0.1");
-			GameObject boss = Spawn (BossPrefab, 0, 6);
+			GameObject boss = Spawn (BossPrefab (spawner), 0, 6);
 			boss.transform.Find ("HealthBar").GetComponent<HealthBar> ().currentHealth = 100000;
 			Do ("wait 0.1");
 			Assert.Equal (100000 - 5 * 20, Health (boss));
@@ -185,9 +185,12 @@ namespace Tests {
 			Assert.Equal (50, Health (enemy));
 		}
 
-		[Fact]
-		public void TheBossComesAfterTheLevelTimeKeepsToItsBandAndFires () {
-			Start ("Level1");
+		/// <summary>Level1-3's boss takes world 1's last volley, 1-2.</summary>
+		[Theory]
+		[InlineData ("Level1")]
+		[InlineData ("Level1-3", "numberEnergy=500", "numbertimeLoadBullet3=9.0")]
+		public void TheBossComesAfterTheLevelTimeKeepsToItsBandAndFires (string level, params string[] prefs) {
+			Start (level, prefs);
 			Do ("wait 29.9");
 			Assert.Equal (0, Count ("EnemyHuge"));
 			Do ("wait 0.2");
@@ -210,7 +213,7 @@ namespace Tests {
 		[Fact]
 		public void AnEnemyBulletOnTheHunterCostsItsDamageAndShakesTheCamera () {
 			Start ("Level1");
-			EnemyE_Huge_LV1 boss = BossPrefab.GetComponent<EnemyE_Huge_LV1> ();
+			EnemyE_Huge_LV1 boss = BossPrefab ().GetComponent<EnemyE_Huge_LV1> ();
 			GameObject bullet = Spawn (boss.fireBall, 0, -5);
 			Do ("wait 0.2");
 			Assert.True (bullet == null);
@@ -237,7 +240,7 @@ namespace Tests {
 		[Fact]
 		public void AHomingShotTurnsTowardTheHunter () {
 			Start ("Level4-4");
-			EnemyE_Huge_LV1 boss = BossPrefab.GetComponent<EnemyE_Huge_LV1> ();
+			EnemyE_Huge_LV1 boss = BossPrefab ().GetComponent<EnemyE_Huge_LV1> ();
 			GameObject shot = Spawn (boss.bulletLocust3Xanh, 4, 4);
 			Do ("wait 4");
 			Assert.InRange (shot.transform.position.x, -0.5f, 0.5f);
