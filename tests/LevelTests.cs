@@ -108,7 +108,7 @@ namespace Tests {
 		[InlineData ("Level8", 150)]
 		public void RocketsLoadFireWhenNotPausedAndExplodeWithTheSavedDamage (string level, int damage, params string[] prefs) {
 			Start (level, prefs);
-			HunterScript.speedShoot = 9;
+			HunterScript.speedShoot = 9; // the gun stays quiet, so only the rocket hits the enemy
 			Do ("wait " + (HunterScript.timeLoadRocket + 0.1f).ToString (System.Globalization.CultureInfo.InvariantCulture));
 			Assert.Equal ("1", Text ("Rockets"));
 			Do ("click Pause", "click Rocket", "click Play", "wait 0.1");
