@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Requests a top banner and an interstitial once on Start; showing and destroying them are left to
-/// UI calls.
+/// UI calls, except that the banner is also destroyed with this object.
 /// </summary>
 public class AdFullScreen : MonoBehaviour {
 	/// <summary>
@@ -52,6 +52,12 @@ public class AdFullScreen : MonoBehaviour {
 	}
 
 	public void CloseBanner()
+	{
+		bannerView.Destroy ();
+	}
+
+	// A scene left without CloseBanner still closes its banner, so banners do not pile up.
+	void OnDestroy ()
 	{
 		bannerView.Destroy ();
 	}

@@ -140,6 +140,10 @@ public class AdsControl : MonoBehaviour {
 
 
 
+		// The timer restarts while no notice shows, so a notice shows for 5 seconds from its frame.
+		if (!showTextNoInternet && !showTextNoVideo && !showTextGetGoldOK) {
+			timeHideText = Time.time;
+		}
 		//hide text after 5 seconds
 		if ((Time.time - timeHideText) > 5f) {
 			//invoke hide
@@ -155,8 +159,7 @@ public class AdsControl : MonoBehaviour {
 				showTextGetGoldOK = false;
 			}
 
-			// One shared timer restarts every 5 seconds, whenever a flag was set. A notice set 4.9
-			// s into a window hides about 0.1 s later.
+			// One shared timer: notices raised while one shows hide together with it.
 			timeHideText = Time.time;
 		}
 
@@ -249,6 +252,8 @@ public class AdsControl : MonoBehaviour {
 		SoundManager.GetInstance().StartMusic(Sounds.COIN);
 		if (interstitial.IsLoaded ()) {
 			interstitial.Show ();
+			// A shown interstitial cannot be shown again, so the next one is requested.
+			RequestInterstitial ();
 		}		
 	}
 
@@ -262,6 +267,7 @@ public class AdsControl : MonoBehaviour {
 		// The flag below is set whether or not the ad was loaded.
 		if (interstitial.IsLoaded()) {
 			interstitial.Show ();
+			RequestInterstitial ();
 		}
 		//set bool displayed fullads
 		gameManagerPreLevel.displayedFullAds = true;
@@ -293,6 +299,18 @@ public class AdsControl : MonoBehaviour {
 
 	public void CloseBanner()
 	{
+		bannerView.Destroy ();
+	}
+
+	/// <summary>
+	/// The video ad is one object for the whole app, so this scene's handlers are taken off it, and
+	/// the banner is closed if nothing closed it before.
+	/// </summary>
+	void OnDestroy ()
+	{
+		rewardBasedVideo.OnAdFailedToLoad -= HandleOnAdFailedToLoad;
+		rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+		rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
 		bannerView.Destroy ();
 	}
 
@@ -365,7 +383,7 @@ public class AdsControl : MonoBehaviour {
 	{
 		RequestRewardedVideo();
 
-		// Set on every close, including after a reward was granted.
-		showTextNoVideo = true;
+		// A video was just shown, so the "no video" notice is hidden.
+		showTextNoVideo = false;
 	}
 }

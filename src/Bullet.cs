@@ -43,8 +43,9 @@ public class Bullet : MonoBehaviour {
 		audiosrc.PlayOneShot(auBullet, 0.2F);
 		GameObject managerGame = GameObject.Find("ManagerGame");
 		gameManager = managerGame.GetComponent<GameManagerOK>();
-		// On the listed levels the inspector damage is stored in PlayerPrefs; on any other level
-		// every shot takes the stored value instead, so its own damage field is ignored there.
+		// On the listed levels the inspector damage of the gun's shots is stored in PlayerPrefs; on
+		// any other level every shot takes the stored value instead, so its own damage field is
+		// ignored there. Rockets and bombs store nothing, so they never change the gun's damage.
 		if (Application.loadedLevelName == "Level1" || 
 		    Application.loadedLevelName == "Level2" || 
 		    Application.loadedLevelName == "Level3" || 
@@ -55,7 +56,9 @@ public class Bullet : MonoBehaviour {
 		    Application.loadedLevelName == "Level8" ||
 		    Application.loadedLevelName == "Level9" ||
 		    Application.loadedLevelName == "Level10"){
-			PlayerPrefs.SetInt("numberDamageBullet", damage);
+			if (gameObject.tag != "RocketBullet" && gameObject.tag != "SpecialNuclearBomb"){
+				PlayerPrefs.SetInt("numberDamageBullet", damage);
+			}
 		}else{
 			// If no level in the list has run yet, the key is absent and GetInt returns 0, so
 			// these shots deal no damage.
@@ -96,9 +99,8 @@ public class Bullet : MonoBehaviour {
 		}
 
 		if (gameObject.tag == "SpecialNuclearBomb"){
-			// Unlike the rocket list, this one omits EnemyGian2Mang, so a nuclear bomb falls
-			// through to the normal damage path against that tag.
-			if (other.gameObject.tag == "Enemy" ||other.gameObject.tag == "EnemyHuge" ||other.gameObject.tag == "EnemySpecialBonus" || other.gameObject.tag == "EnemyButterFlyFastGift" || other.gameObject.tag == "EnemySpiderRedFastGift" || other.gameObject.tag == "EnemyAntRedFastGift" ||other.gameObject.tag == "EnemyHugeGian2Mang"){
+			// The same enemy list as the rocket's.
+			if (other.gameObject.tag == "Enemy" ||other.gameObject.tag == "EnemyHuge" ||other.gameObject.tag == "EnemySpecialBonus" || other.gameObject.tag == "EnemyButterFlyFastGift" || other.gameObject.tag == "EnemySpiderRedFastGift" || other.gameObject.tag == "EnemyAntRedFastGift" || other.gameObject.tag == "EnemyGian2Mang" ||other.gameObject.tag == "EnemyHugeGian2Mang"){
 				Instantiate (explosiveNuclearBomb,gameObject.transform.position, gameObject.transform.localRotation);//hien effect no
 				Destroy(gameObject);
 				return;
@@ -244,7 +246,7 @@ public class Bullet : MonoBehaviour {
 
 			// Huge enemies always stop the shot; against other enemies a fire bullet passes
 			// through and keeps flying.
-			if (other.gameObject.tag == "EnemyHuge"){
+			if (other.gameObject.tag == "EnemyHuge" || other.gameObject.tag == "EnemyHugeGian2Mang"){
 				Destroy(gameObject);
 			}else{
 					if (!fireBullet) {
@@ -403,7 +405,7 @@ public class Bullet : MonoBehaviour {
 
 			}
 			Instantiate (explosiveBullet,gameObject.transform.position, gameObject.transform.localRotation);
-			// Here both huge tags stop the shot, while the collision path stops only EnemyHuge.
+			// Both huge tags stop the shot, as in the collision path.
 			if (other.gameObject.tag == "EnemyHuge" || other.gameObject.tag == "EnemyHugeGian2Mang"){
 				Destroy(gameObject);
 			}else{

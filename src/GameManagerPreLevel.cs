@@ -87,6 +87,7 @@ public class GameManagerPreLevel : MonoBehaviour
 		// The check uses exact equality on a double, so it matches only when the value is set to
 		// exactly 10.
 		if (numberGiftUnity == 10) {
+			int goldBefore = numberGoldCurrentTmp;
 			// The bonus depends on the stage part of the scene name. A scene that matches none of
 			// these names adds nothing, but the gold is still saved and the button still hidden.
 			if (Application.loadedLevelName == "PreLevel1-2" || Application.loadedLevelName == "PreLevel1-3" || Application.loadedLevelName == "PreLevel1-4") {
@@ -129,13 +130,13 @@ public class GameManagerPreLevel : MonoBehaviour
 				numberGoldCurrentTmp += 4000;
 			}
 
-			// This stores the pending balance, so it also commits the cost of any upgrades already
-			// bought on this screen, even though the upgraded stats themselves are saved only in
-			// SaveAndNextWave. For example, with 3000 saved, 1000 spent and a 1500 bonus, 3500 is
-			// stored.
-			PlayerPrefs.SetInt ("numberGoldCurrent2", numberGoldCurrentTmp);
-			// The label is read back from PlayerPrefs, so it shows the value that was just saved.
-			numberGoldCurrentLabel.text = "" + PlayerPrefs.GetInt ("numberGoldCurrent2");
+			// Only the bonus is added to the saved balance, since the upgrades bought on this screen
+			// are saved only in SaveAndNextWave. For example, with 3000 saved, 1000 spent and a 1500
+			// bonus, 4500 is stored and 3500 is left to spend.
+			numberGoldCurrent += numberGoldCurrentTmp - goldBefore;
+			PlayerPrefs.SetInt ("numberGoldCurrent2", numberGoldCurrent);
+			// The label shows what is left to spend.
+			numberGoldCurrentLabel.text = "" + numberGoldCurrentTmp;
 			buttonGetGoldVideoUnity.gameObject.SetActive (false);
 			// Setting 0 rather than back to 100 keeps this block from matching again until the
 			// flag is set to 10 once more.
@@ -144,6 +145,7 @@ public class GameManagerPreLevel : MonoBehaviour
 		// This is the same payout table as the Unity video block above, but with its own flag and
 		// button, so both videos can be rewarded in one visit.
 		if (numberGiftAdmob == 10) {
+			int goldBefore = numberGoldCurrentTmp;
 			if (Application.loadedLevelName == "PreLevel1-2" || Application.loadedLevelName == "PreLevel1-3" || Application.loadedLevelName == "PreLevel1-4") {
 				numberGoldCurrentTmp += 1500;
 			}
@@ -184,14 +186,16 @@ public class GameManagerPreLevel : MonoBehaviour
 				numberGoldCurrentTmp += 4000;
 			}
 
-			PlayerPrefs.SetInt ("numberGoldCurrent2", numberGoldCurrentTmp);
-			numberGoldCurrentLabel.text = "" + PlayerPrefs.GetInt ("numberGoldCurrent2");
+			numberGoldCurrent += numberGoldCurrentTmp - goldBefore;
+			PlayerPrefs.SetInt ("numberGoldCurrent2", numberGoldCurrent);
+			numberGoldCurrentLabel.text = "" + numberGoldCurrentTmp;
 			buttonGetGoldVideoAdmob.gameObject.SetActive (false);
 			numberGiftAdmob = 0;
 		}
 		// The full-screen ad bonus is smaller than the video bonus for each stage. For example,
 		// stage 1 gives 500 here against 1500 for a video.
 		if (displayedFullAds) {
+			int goldBefore = numberGoldCurrentTmp;
 			if (Application.loadedLevelName == "PreLevel1-2" || Application.loadedLevelName == "PreLevel1-3" || Application.loadedLevelName == "PreLevel1-4") {
 				numberGoldCurrentTmp += 500;
 			}
@@ -232,8 +236,9 @@ public class GameManagerPreLevel : MonoBehaviour
 				numberGoldCurrentTmp += 1000;
 			}
 
-			PlayerPrefs.SetInt ("numberGoldCurrent2", numberGoldCurrentTmp);
-			numberGoldCurrentLabel.text = "" + PlayerPrefs.GetInt ("numberGoldCurrent2");
+			numberGoldCurrent += numberGoldCurrentTmp - goldBefore;
+			PlayerPrefs.SetInt ("numberGoldCurrent2", numberGoldCurrent);
+			numberGoldCurrentLabel.text = "" + numberGoldCurrentTmp;
 			buttonGetBonusGold.gameObject.SetActive (false);
 			// Clearing the flag limits the payout to once for each time it is set.
 			displayedFullAds = false;
@@ -1005,8 +1010,8 @@ public class GameManagerPreLevel : MonoBehaviour
 	public void Reset ()
 	{
 		SoundManager.GetInstance ().StartMusic (Sounds.BUTTON);
-		// Ad bonuses were already written to PlayerPrefs when they were granted, so a reset keeps
-		// them, and with them the cost of any upgrades bought before the bonus arrived.
+		// Ad bonuses were already added to the saved gold when they were granted, so a reset keeps
+		// them.
 		numberGoldCurrentLabel.text = "" + PlayerPrefs.GetInt ("numberGoldCurrent2");
 		textnumberEnergy.text = "" + PlayerPrefs.GetInt ("numberEnergy");
 		textSpeedBullet.text = "" + Mathf.Round (PlayerPrefs.GetFloat ("numbertimeLoadBullet3") * 100) / 100;

@@ -137,8 +137,8 @@ public class PauseContinue : MonoBehaviour
         quitMenu.enabled = false; //hide menu
         exitText.enabled = true; //show exit label again
         exitText.gameObject.SetActive(true);
-        // Shows both play and pause buttons at once, unlike ContinuePlay, which shows only one.
-        btnPlay.gameObject.SetActive(true);
+        // The game runs again, so only the pause button shows, as after ContinuePlay.
+        btnPlay.gameObject.SetActive(false);
         btnPause.gameObject.SetActive(true);
         //continune to play game
 

@@ -115,10 +115,13 @@ namespace Tests {
 			Assert.Equal (0, Count ("RocketBullet"));
 			GameObject enemy = Spawn (Prefab ("SpawnerMinion"), 0, -2);
 			enemy.transform.Find ("HealthBar").GetComponent<HealthBar> ().currentHealth = 1000;
+			HunterScript.rocketBullet.GetComponent<Bullet> ().damage = 7;
+			int bulletDamage = PlayerPrefs.GetInt ("numberDamageBullet");
 			Do ("click Rocket", "wait 0.1");
 			Assert.Equal ("0", Text ("Rockets"));
 			Do ("wait 0.5");
 			Assert.Equal (1000 - damage, Health (enemy));
+			Assert.Equal (bulletDamage, PlayerPrefs.GetInt ("numberDamageBullet"));
 		}
 
 		[Fact]
@@ -246,6 +249,7 @@ namespace Tests {
 			Assert.True (Pressable ("Yes"));
 			Do ("click No");
 			Assert.Equal (1, Time.timeScale);
+			Assert.False (Pressable ("Play"));
 			Do ("click Volume");
 			Assert.True (AudioListener.pause);
 			Assert.Equal (1, PlayerPrefs.GetInt ("musicPlay"));
@@ -263,7 +267,7 @@ namespace Tests {
 			Do ("click Volume");
 			Log.Clear ();
 			Do ("click Exit", "click Info");
-			Assert.Equal (new[] { "scene: Info" }, Log);
+			Assert.Equal (new[] { "ad closed: banner", "scene: Info" }, Log);
 		}
 	}
 }

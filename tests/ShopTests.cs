@@ -1,3 +1,4 @@
+using System.Linq;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -54,8 +55,11 @@ namespace Tests {
 			Start ("PreLevel1-2", Saved);
 			Do ("click AddEnergy", "click AddEnergy", "click Reset");
 			Assert.Equal (new[] { "1000", "500", "0.82", "50", "12", "150" }, Labels ());
-			Do ("click AddEnergy", "click BonusGold", "click Reset");
+			Do ("click AddEnergy", "click BonusGold");
 			Assert.Equal ("1200", Text ("Gold"));
+			Assert.Equal (1500, PlayerPrefs.GetInt ("numberGoldCurrent2"));
+			Do ("click Reset");
+			Assert.Equal ("1500", Text ("Gold"));
 			Assert.Equal ("500", Text ("Energy"));
 		}
 
@@ -103,12 +107,33 @@ namespace Tests {
 		[InlineData (10, "2500")]
 		[InlineData (5, "1000")]
 		public void AnAdMobRewardOfTenPaysTheVideoBonus (double amount, string gold) {
-			RewardBasedVideoAd.SupplyAd (new Reward { Type = "gold", Amount = amount });
+			// The first load, and the two reloads after the video is shown.
+			for (int i = 0; i < 3; i++) RewardBasedVideoAd.SupplyAd (new Reward { Type = "gold", Amount = amount });
 			Start ("PreLevel1-2", Saved);
 			Do ("click VideoAdmob", "wait 1");
 			Assert.Contains ("ad shown: rewarded video", Log);
 			Assert.Equal (gold, Text ("Gold"));
 			Assert.Equal (amount != 10, Pressable ("VideoAdmob"));
+			Assert.Null (Text ("NoVideo"));
+		}
+
+		[Fact]
+		public void AShopLeftBehindNoLongerAnswersTheVideoAd () {
+			Start ("PreLevel1-2", Saved);
+			Do ("click Next");
+			Manager.countConditionPassForLevel = 1;
+			for (int i = 0; i < 3; i++) RewardBasedVideoAd.SupplyAd (new Reward { Type = "gold", Amount = 10 });
+			Do ("wait 1", "click ImgPass", "click VideoAdmob");
+			Assert.Equal ("PreLevel1-3", Application.loadedLevelName);
+			Assert.Single (Log, l => l.StartsWith ("log: OK, you get more Gold!"));
+		}
+
+		[Fact]
+		public void TheFullScreenAdShowsAgainOnTheNextTap () {
+			for (int i = 0; i < 3; i++) InterstitialAd.SupplyAd ();
+			Start ("PreLevel1-2", Saved);
+			Do ("click FullAds", "click FullAds");
+			Assert.Equal (2, Log.Count (l => l == "ad shown: interstitial"));
 		}
 	}
 }

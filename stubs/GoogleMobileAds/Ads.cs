@@ -2,6 +2,7 @@
 // a load fails and nothing shows, unless a test's own call has supplied an ad. Shows and closes
 // are reported like sounds.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace GoogleMobileAds.Api {
@@ -78,7 +79,7 @@ namespace GoogleMobileAds.Api {
 
 	public class RewardBasedVideoAd {
 		static readonly RewardBasedVideoAd instance = new RewardBasedVideoAd ();
-		static Reward suppliedReward;
+		static readonly Queue<Reward> suppliedRewards = new Queue<Reward> ();
 		Reward loadedReward;
 
 		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
@@ -87,12 +88,11 @@ namespace GoogleMobileAds.Api {
 
 		public static RewardBasedVideoAd Instance { get { return instance; } }
 
-		/// <summary>For tests: the next load gets a video that pays this reward.</summary>
-		public static void SupplyAd (Reward reward) { suppliedReward = reward; }
+		/// <summary>For tests: a later load, in the order supplied, gets a video that pays this reward.</summary>
+		public static void SupplyAd (Reward reward) { suppliedRewards.Enqueue (reward); }
 
 		public void LoadAd (AdRequest request, string adUnitId) {
-			loadedReward = suppliedReward;
-			suppliedReward = null;
+			loadedReward = suppliedRewards.Count > 0 ? suppliedRewards.Dequeue () : null;
 			if (loadedReward == null && OnAdFailedToLoad != null)
 				OnAdFailedToLoad (this, new AdFailedToLoadEventArgs { Message = "No fill: no ad network" });
 		}
