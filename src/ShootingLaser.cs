@@ -41,8 +41,8 @@ public class ShootingLaser : MonoBehaviour {
 	void Start () {
         // Requires a scene object named exactly ManagerGame that carries GameManagerOK. Otherwise
         // Find returns null and Start throws.
-        GameObject gmae = GameObject.Find("ManagerGame");
-        gameManager = gmae.GetComponent<GameManagerOK>();
+        GameObject managerGame = GameObject.Find("ManagerGame");
+        gameManager = managerGame.GetComponent<GameManagerOK>();
 	}
 	
 	// Update is called once per frame
@@ -135,20 +135,20 @@ public class ShootingLaser : MonoBehaviour {
                     giftPos.y += 1;
                     // Int Range excludes the upper bound, so this rolls 1..15: gold 9/15, heart
                     // 3/15, fireball 2/15, nuclear bomb 1/15. Exactly one gift always drops.
-                    int countGift = Random.Range(1, 16);
-                    if (countGift <= 9)
+                    int randomGift = Random.Range(1, 16);
+                    if (randomGift <= 9)
                     {
                         Instantiate(giftBonusGold, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 10 || countGift == 11 || countGift == 12)
+                    if (randomGift == 10 || randomGift == 11 || randomGift == 12)
                     {
                         Instantiate(giftBonusHeart, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 13 || countGift == 14)
+                    if (randomGift == 13 || randomGift == 14)
                     {
                         Instantiate(giftBonusFireBall, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 15)
+                    if (randomGift == 15)
                     {
                         Instantiate(giftBonusNuclearBomb, giftPos, Quaternion.identity);
                     }
@@ -160,26 +160,26 @@ public class ShootingLaser : MonoBehaviour {
                     giftPos.y += 1;
                     // Rolls 1..7: gun left 2/7, gun right 2/7, then double gun, fire circle and
                     // laser circle 1/7 each.
-                    int countGift = Random.Range(1, 8);
-                    if (countGift == 1 || countGift ==2)
+                    int randomGift = Random.Range(1, 8);
+                    if (randomGift == 1 || randomGift ==2)
                     {
                         // Power-up gifts take the shot's rotation. Coin, heart and bomb gifts use
                         // identity.
                         Instantiate(giftFastGunLeft, giftPos, transform.localRotation);
                     }
-                    if (countGift == 3 || countGift ==4)
+                    if (randomGift == 3 || randomGift ==4)
                     {
                         Instantiate(giftFastGunRight, giftPos, transform.localRotation);
                     }
-                    if (countGift == 5)
+                    if (randomGift == 5)
                     {
                         Instantiate(giftFastGunDouble, giftPos, transform.localRotation);
                     }
-                    if (countGift == 6)
+                    if (randomGift == 6)
                     {
                         Instantiate(giftFastFireCircleProtect, giftPos, transform.localRotation);
                     }
-                    if (countGift == 7)
+                    if (randomGift == 7)
                     {
                         Instantiate(giftFastLaserCircleProtect, giftPos, transform.localRotation);
                     }
@@ -190,20 +190,20 @@ public class ShootingLaser : MonoBehaviour {
                     Vector2 giftPos = other.transform.position;
                     giftPos.y += 1;
                     // Rolls 1..7: fireball, heart and gold 1/7 each, fire bullet 4/7.
-                    int countGift = Random.Range(1, 8);
-                    if (countGift == 1)
+                    int randomGift = Random.Range(1, 8);
+                    if (randomGift == 1)
                     {
                         Instantiate(giftBonusFireBall, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 2)
+                    if (randomGift == 2)
                     {
                         Instantiate(giftBonusHeart, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 3)
+                    if (randomGift == 3)
                     {
                         Instantiate(giftBonusGold, giftPos, Quaternion.identity);
                     }
-                    if (countGift >=4)
+                    if (randomGift >=4)
                     {
                         Instantiate(giftFireBullet, giftPos, transform.localRotation);
                     }
@@ -214,16 +214,16 @@ public class ShootingLaser : MonoBehaviour {
                     Vector2 giftPos = other.transform.position;
                     giftPos.y += 1;
                     // Rolls 1..4: fireball 2/4, heart 1/4, gold 1/4.
-                    int countGift = Random.Range(1, 5);
-                    if (countGift >= 3)
+                    int randomGift = Random.Range(1, 5);
+                    if (randomGift >= 3)
                     {
                         Instantiate(giftBonusFireBall, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 1)
+                    if (randomGift == 1)
                     {
                         Instantiate(giftBonusHeart, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 2)
+                    if (randomGift == 2)
                     {
                         Instantiate(giftBonusGold, giftPos, Quaternion.identity);
                     }
@@ -327,20 +327,20 @@ public class ShootingLaser : MonoBehaviour {
                 {
                     Vector2 giftPos = other.transform.position;
                     giftPos.y += 1;
-                    int countGift = Random.Range(1, 16);
-                    if (countGift <= 9)
+                    int randomGift = Random.Range(1, 16);
+                    if (randomGift <= 9)
                     {
                         Instantiate(giftBonusGold, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 10 || countGift == 11 || countGift == 12)
+                    if (randomGift == 10 || randomGift == 11 || randomGift == 12)
                     {
                         Instantiate(giftBonusHeart, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 13 || countGift == 14)
+                    if (randomGift == 13 || randomGift == 14)
                     {
                         Instantiate(giftBonusFireBall, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 15)
+                    if (randomGift == 15)
                     {
                         Instantiate(giftBonusNuclearBomb, giftPos, Quaternion.identity);
                     }
@@ -350,24 +350,24 @@ public class ShootingLaser : MonoBehaviour {
 
                     Vector2 giftPos = other.transform.position;
                     giftPos.y += 1;
-                    int countGift = Random.Range(1, 8);
-                    if (countGift == 1 || countGift == 2)
+                    int randomGift = Random.Range(1, 8);
+                    if (randomGift == 1 || randomGift == 2)
                     {
                         Instantiate(giftFastGunLeft, giftPos, transform.localRotation);
                     }
-                    if (countGift == 3 || countGift == 4)
+                    if (randomGift == 3 || randomGift == 4)
                     {
                         Instantiate(giftFastGunRight, giftPos, transform.localRotation);
                     }
-                    if (countGift == 5)
+                    if (randomGift == 5)
                     {
                         Instantiate(giftFastGunDouble, giftPos, transform.localRotation);
                     }
-                    if (countGift == 6)
+                    if (randomGift == 6)
                     {
                         Instantiate(giftFastFireCircleProtect, giftPos, transform.localRotation);
                     }
-                    if (countGift == 7)
+                    if (randomGift == 7)
                     {
                         Instantiate(giftFastLaserCircleProtect, giftPos, transform.localRotation);
                     }
@@ -377,20 +377,20 @@ public class ShootingLaser : MonoBehaviour {
 
                     Vector2 giftPos = other.transform.position;
                     giftPos.y += 1;
-                    int countGift = Random.Range(1, 8);
-                    if (countGift == 1)
+                    int randomGift = Random.Range(1, 8);
+                    if (randomGift == 1)
                     {
                         Instantiate(giftBonusFireBall, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 2)
+                    if (randomGift == 2)
                     {
                         Instantiate(giftBonusHeart, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 3)
+                    if (randomGift == 3)
                     {
                         Instantiate(giftBonusGold, giftPos, Quaternion.identity);
                     }
-                    if (countGift >= 4)
+                    if (randomGift >= 4)
                     {
                         Instantiate(giftFireBullet, giftPos, transform.localRotation);
                     }
@@ -400,16 +400,16 @@ public class ShootingLaser : MonoBehaviour {
 
                     Vector2 giftPos = other.transform.position;
                     giftPos.y += 1;
-                    int countGift = Random.Range(1, 5);
-                    if (countGift >= 3)
+                    int randomGift = Random.Range(1, 5);
+                    if (randomGift >= 3)
                     {
                         Instantiate(giftBonusFireBall, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 1)
+                    if (randomGift == 1)
                     {
                         Instantiate(giftBonusHeart, giftPos, Quaternion.identity);
                     }
-                    if (countGift == 2)
+                    if (randomGift == 2)
                     {
                         Instantiate(giftBonusGold, giftPos, Quaternion.identity);
                     }
@@ -440,40 +440,40 @@ public class ShootingLaser : MonoBehaviour {
             Vector2 giftPos = transform.position;
             giftPos.y += 0.5f;
             // Rolls 1..9, so each of the nine gifts has a 1/9 chance.
-            int countGift = Random.Range(1, 10);
-            if (countGift == 1)
+            int randomGift = Random.Range(1, 10);
+            if (randomGift == 1)
             {
                 Instantiate(giftBonusFireBall, giftPos, Quaternion.identity);
             }
-            if (countGift == 2)
+            if (randomGift == 2)
             {
                 Instantiate(giftBonusNuclearBomb, giftPos, Quaternion.identity);
             }
-            if (countGift == 3)
+            if (randomGift == 3)
             {
                 Instantiate(giftFireBullet, giftPos, transform.localRotation);
             }
-            if (countGift == 4)
+            if (randomGift == 4)
             {
                 Instantiate(giftLaserShoot, giftPos, transform.localRotation);
             }
-            if (countGift == 5)
+            if (randomGift == 5)
             {
                 Instantiate(giftFastGunDouble, giftPos, transform.localRotation);
             }
-            if (countGift == 6)
+            if (randomGift == 6)
             {
                 Instantiate(giftFastGunRight, giftPos, transform.localRotation);
             }
-            if (countGift == 7)
+            if (randomGift == 7)
             {
                 Instantiate(giftFastGunLeft, giftPos, transform.localRotation);
             }
-            if (countGift == 8)
+            if (randomGift == 8)
             {
                 Instantiate(giftFastFireCircleProtect, giftPos, transform.localRotation);
             }
-            if (countGift == 9)
+            if (randomGift == 9)
             {
                 Instantiate(giftFastLaserCircleProtect, giftPos, transform.localRotation);
             }
