@@ -75,8 +75,8 @@ public class BulletEnemy : MonoBehaviour {
 		Vector3 posNew = transform.position;
 		// Half-width of the view is orthographicSize times the aspect ratio; for size 5 at 16:9
 		// that is about 8.89.
-		float scrw = (float)Screen.width/Screen.height;
-		float borderX = Camera.main.orthographicSize * scrw;
+		float ratio = (float)Screen.width/Screen.height;
+		float borderX = Camera.main.orthographicSize * ratio;
 		// Margins differ: 0.5 on the right, 1.6 on the left. Touching either wall clamps the shot
 		// and reverses its sideways direction.
 		if (posNew.x + 0.5f > borderX)

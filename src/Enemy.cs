@@ -363,20 +363,20 @@ public class Enemy : MonoBehaviour {
 		
 		// Half the view width is the orthographic size times the aspect ratio; for size 5 on 16:9
 		// that is about 8.9.
-		float bienKiemTraBien = (float)Screen.width / (float)Screen.height;
-		float doCaoView = Camera.main.orthographicSize * bienKiemTraBien;
+		float ratio = (float)Screen.width / Screen.height;
+		float borderX = Camera.main.orthographicSize * ratio;
 		
-		if(posEnemy.x + 0.5f > doCaoView)
+		if(posEnemy.x + 0.5f > borderX)
 		{
-			posEnemy.x = doCaoView - 0.5f;
+			posEnemy.x = borderX - 0.5f;
 			// At the right edge changeMove becomes true, which sends path enemies left; the left
 			// edge sets it false to send them right. The margins are 0.5 on the right and 1.6 on
 			// the left.
 			changeMove = true;
 		}
-		if(posEnemy.x - 1.6f < -doCaoView)
+		if(posEnemy.x - 1.6f < -borderX)
 		{
-			posEnemy.x = -doCaoView + 1.6f;
+			posEnemy.x = -borderX + 1.6f;
 			changeMove = false;
 		}
 		transform.position = posEnemy;

@@ -287,20 +287,20 @@ public class EnemyE_Huge_LV1 : MonoBehaviour {
 		Vector3 temp = transform.position;
 		// Unity's orthographicSize is half the view height in world units. Multiplying by the
 		// aspect ratio gives the half width, for example 10 * (1080/1920) = 5.625.
-		float Ratio = (float)Screen.width / (float)Screen.height;
-		float camSize = Camera.main.orthographicSize * Ratio;
+		float ratio = (float)Screen.width / Screen.height;
+		float borderX = Camera.main.orthographicSize * ratio;
 		// Hitting an edge also sets the direction back toward the screen, so the next FixedUpdate
 		// moves it away from the wall.
-		if (temp.x > camSize) 
+		if (temp.x > borderX) 
 		{
-			temp.x = camSize;
+			temp.x = borderX;
 			changeMove = true;
 		}
 		// The left limit is one unit inside the screen edge and the right limit is not. With a
 		// half width of 5.625 the boss stays between -4.625 and 5.625.
-		if (temp.x - 1 < -camSize) 
+		if (temp.x - 1 < -borderX) 
 		{
-			temp.x = -camSize + 1;
+			temp.x = -borderX + 1;
 			changeMove = false;
 		}
 		transform.position = temp;

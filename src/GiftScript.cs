@@ -135,17 +135,17 @@ public class GiftScript : MonoBehaviour {
 	{
 		Vector3 pos = this.transform.position;
 		
-		var currentHeigh = (float)Screen.width/(float)Screen.height;      // chieu cao hientai man hinh
-		float camHeigh = Camera.main.orthographicSize * currentHeigh; // chieu cao kich thuoc camera
+		float ratio = (float)Screen.width/Screen.height;
+		float borderX = Camera.main.orthographicSize * ratio;
 		
 		
-		if(pos.x + 0.5f  > camHeigh)
+		if(pos.x + 0.5f  > borderX)
 		{
-			pos.x = camHeigh - 0.5f;
+			pos.x = borderX - 0.5f;
 		}
-		if(pos.x - 1.6f < -camHeigh)
+		if(pos.x - 1.6f < -borderX)
 		{
-			pos.x = -camHeigh +1.6f;
+			pos.x = -borderX +1.6f;
 		}
 		
 		this.transform.position = pos;
