@@ -144,7 +144,7 @@ public class Enemy : MonoBehaviour {
 		{
 			if(gameObject.tag == "EnemySpecialBonus")
 			{
-				Vector2 posEnemy = (Vector2)gameObject.transform.position;
+				Vector2 posEnemy = gameObject.transform.position;
 				posEnemy.y = posEnemy.y + 1.0f;
 				
 				// Random.Range(1,16) gives 1 to 15: gold 9 in 15, heart 3 in 15, fireball 2 in 15,
@@ -173,7 +173,7 @@ public class Enemy : MonoBehaviour {
 			}
 			if(gameObject.tag == "EnemyButterFlyFastGift")
 			{
-				Vector2 posEnemy = (Vector2)gameObject.transform.position;
+				Vector2 posEnemy = gameObject.transform.position;
 				posEnemy.y = posEnemy.y + 1.0f;
 				
 				// Values 1 to 7: left gun 2 in 7, right gun 2 in 7, and the other three pickups 1
@@ -206,7 +206,7 @@ public class Enemy : MonoBehaviour {
 
 			if(gameObject.tag == "EnemySpiderRedFastGift")
 			{
-				Vector2 posEnemy = (Vector2)gameObject.transform.position;
+				Vector2 posEnemy = gameObject.transform.position;
 				posEnemy.y = posEnemy.y + 1.0f;
 				int randomGift = Random.Range(1,8);
 
@@ -233,7 +233,7 @@ public class Enemy : MonoBehaviour {
 
 			if(gameObject.tag == "EnemyAntRedFastGift")
 			{
-				Vector2 posEnemy = (Vector2)gameObject.transform.position;
+				Vector2 posEnemy = gameObject.transform.position;
 				posEnemy.y = posEnemy.y + 1.0f;
 				int randomGift = Random.Range(1,8);
 
@@ -277,14 +277,14 @@ public class Enemy : MonoBehaviour {
 					enemyBody.velocity = new Vector2(-speedCheo, -enemySpeed);
 					// Atan2 of sideways over downward speed gives the heading in degrees, turning
 					// the sprite to face its travel; for speedCheo 3 and enemySpeed 3 that is -45.
-					float angle = Mathf.Atan2(-speedCheo, enemySpeed) * 180 / Mathf.PI;
+					float angle = Mathf.Atan2(-speedCheo, enemySpeed) * Mathf.Rad2Deg;
 					
 					gameObject.transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 				}
 				if(!changeMove)
 				{
 					enemyBody.velocity = new Vector2(speedCheo, -enemySpeed);
-					float angle = Mathf.Atan2(speedCheo, enemySpeed) * 180 / Mathf.PI;
+					float angle = Mathf.Atan2(speedCheo, enemySpeed) * Mathf.Rad2Deg;
 					
 					gameObject.transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 				}
@@ -295,14 +295,14 @@ public class Enemy : MonoBehaviour {
 				if(changeMove)
 				{
 					enemyBody.velocity = new Vector2(-speedCheo, -enemySpeed);
-					float angle = Mathf.Atan2(-speedCheo, enemySpeed) * 180 / Mathf.PI;
+					float angle = Mathf.Atan2(-speedCheo, enemySpeed) * Mathf.Rad2Deg;
 					
 					gameObject.transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 				}
 				if(!changeMove)
 				{
 					enemyBody.velocity = new Vector2(speedCheo, -enemySpeed);
-					float angle = Mathf.Atan2(speedCheo, enemySpeed) * 180 / Mathf.PI;
+					float angle = Mathf.Atan2(speedCheo, enemySpeed) * Mathf.Rad2Deg;
 					
 					gameObject.transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 				}
@@ -315,14 +315,14 @@ public class Enemy : MonoBehaviour {
 					// Sideways speed scales with height, so the path flattens towards vertical as
 					// y nears zero and the side flips once y goes negative.
 					enemyBody.velocity = new Vector2(-transform.position.y * speedCheo, -enemySpeed);
-					float angle = Mathf.Atan2(-transform.position.y * speedCheo, enemySpeed) * 180 / Mathf.PI;
+					float angle = Mathf.Atan2(-transform.position.y * speedCheo, enemySpeed) * Mathf.Rad2Deg;
 					
 					gameObject.transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 				}
 				if(!changeMove)
 				{
 					enemyBody.velocity = new Vector2(transform.position.y * speedCheo, -enemySpeed);
-					float angle = Mathf.Atan2(transform.position.y * speedCheo, enemySpeed) * 180 / Mathf.PI;
+					float angle = Mathf.Atan2(transform.position.y * speedCheo, enemySpeed) * Mathf.Rad2Deg;
 					
 					gameObject.transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 				}
@@ -333,14 +333,14 @@ public class Enemy : MonoBehaviour {
 				if(changeMove)
 				{
 					enemyBody.velocity = new Vector2(-transform.position.y * speedCheo, -enemySpeed);
-					float angle = Mathf.Atan2(-transform.position.y * speedCheo, enemySpeed) * 180 / Mathf.PI;
+					float angle = Mathf.Atan2(-transform.position.y * speedCheo, enemySpeed) * Mathf.Rad2Deg;
 					
 					gameObject.transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 				}
 				if(!changeMove)
 				{
 					enemyBody.velocity = new Vector2(transform.position.y * speedCheo, -enemySpeed);
-					float angle = Mathf.Atan2(transform.position.y * speedCheo, enemySpeed) * 180 / Mathf.PI;
+					float angle = Mathf.Atan2(transform.position.y * speedCheo, enemySpeed) * Mathf.Rad2Deg;
 					
 					gameObject.transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 				}
