@@ -171,7 +171,7 @@ public class EffectExplosiveBullet : MonoBehaviour
 
 				// Every enemy tag listed needs a direct child named "HealthBar" with a HealthBar
 				// component; without it this throws before any damage is applied.
-				Transform healthBarTransform = other.transform.Find ("HealthBar"); ;
+				Transform healthBarTransform = other.transform.Find ("HealthBar");
 				HealthBar healthBarScript = healthBarTransform.gameObject.GetComponent<HealthBar>();
 
 				if (gameObject.tag == "ExplosiveRocket") 
@@ -490,7 +490,7 @@ public class EffectExplosiveBullet : MonoBehaviour
 				other.gameObject.tag == "EnemyHugeGian2Mang"
 			)
 			{				
-				Transform healthBarTransform = other.transform.Find ("HealthBar"); ;
+				Transform healthBarTransform = other.transform.Find ("HealthBar");
 				HealthBar healthBarScript = healthBarTransform.gameObject.GetComponent<HealthBar>();				
 
 				// Trigger damage is 10 per entry, far below the 100 of a collision hit.
@@ -705,7 +705,7 @@ public class EffectExplosiveBullet : MonoBehaviour
 				other.gameObject.tag == "EnemyHugeGian2Mang"
 			)
 			{				
-				Transform healthBarTransform = other.transform.Find ("HealthBar"); ;
+				Transform healthBarTransform = other.transform.Find ("HealthBar");
 				HealthBar healthBarScript = healthBarTransform.gameObject.GetComponent<HealthBar>();				
 
 				healthBarScript.currentHealth -= Mathf.Max (10, 0); //fix for huge enemy

@@ -858,7 +858,7 @@ public class EnemyE_Huge_LV1 : MonoBehaviour {
 		GameObject bulletPrefabs2 = bulletSpiderNormal;
 		GameObject bulletPrefabs3 = bulletSpiderLaserFast;
 		
-		GameObject bullettPrefabs4 = silkSpider;
+		GameObject bulletPrefabs4 = silkSpider;
 		
 		//nhiệm vụ vị trí khởi tạo
 		Vector3 startPosition = gameObject.transform.position;
@@ -872,7 +872,7 @@ public class EnemyE_Huge_LV1 : MonoBehaviour {
 		int a = Random.Range (1,4);
 		if (a == 3) 
 		{
-			GameObject newBulletSpider4 = Instantiate (bullettPrefabs4) as GameObject;
+			GameObject newBulletSpider4 = Instantiate (bulletPrefabs4) as GameObject;
 			newBulletSpider4.transform.position = startPosition;
 		}
 		
@@ -894,7 +894,7 @@ public class EnemyE_Huge_LV1 : MonoBehaviour {
 		GameObject bulletPrefabs2 = bulletSpiderNormal;
 		GameObject bulletPrefabs3 = bulletSpiderLaserFast;
 		
-		GameObject bullettPrefabs4 = silkSpider;
+		GameObject bulletPrefabs4 = silkSpider;
 		
 		//nhiệm vụ vị trí khởi tạo
 		Vector3 startPosition = gameObject.transform.position;
@@ -912,7 +912,7 @@ public class EnemyE_Huge_LV1 : MonoBehaviour {
 		int a = Random.Range (1,3);
 		if (a == 2) 
 		{
-			GameObject newBulletSpider4 = Instantiate (bullettPrefabs4) as GameObject;
+			GameObject newBulletSpider4 = Instantiate (bulletPrefabs4) as GameObject;
 			newBulletSpider4.transform.position = startPosition;
 		}
 		

@@ -24,7 +24,7 @@ public class HealthBar : MonoBehaviour
 		    Vector3 localScale = gameObject.transform.localScale;
 		    // For example, 50 / 100 with an original scale of 2 gives 1. A maxHealth of 0 would
 		    // divide by zero.
-		    localScale.x = (currentHealth / (float)maxHealth) * originalScale;
+		    localScale.x = (currentHealth / maxHealth) * originalScale;
 		    gameObject.transform.localScale = localScale;
 		
 		

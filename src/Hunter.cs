@@ -232,7 +232,7 @@ public class Hunter : MonoBehaviour
         }
 
         //----
-        if ((beginFireBullet == true))
+        if (beginFireBullet == true)
         {
             shootBulletFire = true;
             beginFireBullet = false;

@@ -405,8 +405,7 @@ public class MenuScript : MonoBehaviour
     public int getLevelGameComplete()
     {
         // Returns the value cached in Start or FixedUpdate, not a fresh read from PlayerPrefs.
-        int levelUpdate = levelGame;
-        return levelUpdate;
+        return levelGame;
     }
 
     //Start menu
