@@ -46,8 +46,8 @@ public class EffectExplosiveBullet : MonoBehaviour
 	public float timer = 0.5f;
 
 	/// <summary>
-	/// Default rocket damage; in levels 1 to 7 it stays at this value, in later levels Start
-	/// replaces it from PlayerPrefs.
+	/// Default rocket damage; on the first stage of each world it stays at this value, on later
+	/// stages Start replaces it from PlayerPrefs.
 	/// </summary>
 	public int damageRocket = 150;	//use for defence gift or money purchase
 

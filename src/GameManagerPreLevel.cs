@@ -71,7 +71,7 @@ public class GameManagerPreLevel : MonoBehaviour
 		// exactly 10, so nothing is granted until something else sets it to 10.
 		numberGiftUnity = 100;
 		numberGiftAdmob = 100;
-		// typeGift is only assigned in the code shown here.
+		// AdsControl replaces this with the type of the reward an ad pays.
 		typeGift = "Vang";
 		// The full-screen ad reward stays off until displayedFullAds is set to true.
 		displayedFullAds = false;

@@ -37,8 +37,7 @@ public class GameOver : MonoBehaviour
     }
 
     /// <summary>
-    /// Not called in this file; presumably wired to a UI button or animation event, so renaming it
-    /// breaks that hookup silently.
+    /// Called by name from the game-over image's animation event, so it keeps this name.
     /// </summary>
     void ReturnLevelMenu()
     {

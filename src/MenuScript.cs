@@ -9,11 +9,11 @@ using UnityEngine.SceneManagement;
 public class MenuScript : MonoBehaviour
 {
     //Gameobjects
-    private GameObject itemLockLevel2;
     /// <summary>
     /// Lock overlays for levels 2 to 11 are only looked up in LevelMenu; in other scenes they stay
     /// null and the Destroy calls below do nothing.
     /// </summary>
+    private GameObject itemLockLevel2;
     private GameObject itemLockLevel3;
     private GameObject itemLockLevel4;
     private GameObject itemLockLevel5;
