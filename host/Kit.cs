@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -49,7 +50,7 @@ namespace Host {
 		}
 
 		/// <summary>Points every public GameObject field whose name is a key of the table at that prefab.</summary>
-		public static void Wire (GameObject root, System.Collections.Generic.IDictionary<string, GameObject> prefabs) {
+		public static void Wire (GameObject root, IDictionary<string, GameObject> prefabs) {
 			foreach (MonoBehaviour script in root.GetComponentsInHierarchy ()) {
 				foreach (FieldInfo f in script.GetType ().GetFields ().Where (f => f.FieldType == typeof (GameObject))) {
 					GameObject prefab;
@@ -58,8 +59,8 @@ namespace Host {
 			}
 		}
 
-		static System.Collections.Generic.IEnumerable<MonoBehaviour> GetComponentsInHierarchy (this GameObject go) {
-			var all = new System.Collections.Generic.List<MonoBehaviour> ();
+		static IEnumerable<MonoBehaviour> GetComponentsInHierarchy (this GameObject go) {
+			var all = new List<MonoBehaviour> ();
 			all.AddRange (go.GetComponents<MonoBehaviour> ());
 			foreach (Transform child in go.transform) all.AddRange (child.gameObject.GetComponentsInHierarchy ());
 			return all;

@@ -116,9 +116,8 @@ namespace Host {
 			foreach (GameObject p in all) Wire (p, prefabs);
 
 			// The scene: the hunter first, so that its Start runs first.
-			Scenes.Common ();
-			GameObject canvas = GameObject.Find ("Canvas");
-			Hunter hunter = BuildHunter (canvas, prefabs, out HunterShoot shoot);
+			GameObject canvas = Scenes.Common ();
+			BuildHunter (canvas, prefabs, out HunterShoot shoot);
 			GameObject managerGame = Obj ("ManagerGame");
 			GameManagerOK gameManager = managerGame.AddComponent<GameManagerOK> ();
 			MenuScript menu = managerGame.AddComponent<MenuScript> ();
@@ -189,7 +188,7 @@ namespace Host {
 			Box (Obj ("GiftStarLucky", null, "GiftStarLucky", 2, 0), 1f, 1f, true);
 		}
 
-		static Hunter BuildHunter (GameObject canvas, Dictionary<string, GameObject> prefabs, out HunterShoot shoot) {
+		static void BuildHunter (GameObject canvas, Dictionary<string, GameObject> prefabs, out HunterShoot shoot) {
 			GameObject go = Obj ("Hunter", null, "Hunter", 0, -6);
 			Hunter hunter = go.AddComponent<Hunter> ();
 			shoot = go.AddComponent<HunterShoot> ();
@@ -224,7 +223,6 @@ namespace Host {
 			shoot.numberLaserCircleProtectLabelLeft = Label (canvas, "LaserCircleLeft");
 			shoot.numberLaserShootLabel = Label (canvas, "LaserShootCount");
 			shoot.numberLaserShootLabelLeft = Label (canvas, "LaserShootLeft");
-			return hunter;
 		}
 
 		static GameObject Boss (GameObject go, string levelName, Dictionary<string, GameObject> prefabs) {
